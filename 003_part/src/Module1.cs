@@ -34,10 +34,10 @@ internal partial class Module1
 	internal static ulong __exit_list_size_app_domain;
 
 	[FixedAddressValueType]
-	internal unsafe static delegate*<void>* __onexitbegin_app_domain;
+	internal unsafe static void** __onexitbegin_app_domain;
 
 	[FixedAddressValueType]
-	internal unsafe static delegate*<void>* __onexitend_app_domain;
+	internal unsafe static void** __onexitend_app_domain;
 
 	[FixedAddressValueType]
 	internal static int InitRefCount;
@@ -1039,7 +1039,7 @@ internal partial class Module1
 		if (flag2)
 		{
 			IntPtr intPtr = Marshal.AllocHGlobal(256);
-			Module1.byd = (delegate*<void>*)Module1.EncodePointer(intPtr.ToPointer());
+			Module1.byd = (void**)Module1.EncodePointer(intPtr.ToPointer());
 			Module1.bye = Module1.byd;
 			Module1.byc = 32uL;
 			result = 1;
@@ -1056,7 +1056,7 @@ internal partial class Module1
 		if (flag2)
 		{
 			IntPtr intPtr = Marshal.AllocHGlobal(256);
-			Module1.__onexitbegin_app_domain = (delegate*<void>*)Module1.EncodePointer(intPtr.ToPointer());
+			Module1.__onexitbegin_app_domain = (void**)Module1.EncodePointer(intPtr.ToPointer());
 			Module1.__onexitend_app_domain = Module1.__onexitbegin_app_domain;
 			Module1.__exit_list_size_app_domain = 32uL;
 		}
@@ -1097,1152 +1097,1152 @@ internal partial class Module1
 	[SecurityCritical]
 	public unsafe static extern void* EncodePointer(void* Ptr);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22088", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22088", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void LocaleFacetIncref(std.locale.facet* facet);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "IosBaseGood", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static extern bool IosBaseGood(std.ios_base* stream);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#23963", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#23963", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern int IosBaseFlags(std.ios_base* stream);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#24012", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#24012", SetLastError = true)]
 	internal unsafe static extern long IosBaseWidth(std.ios_base* stream);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#24024", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#24024", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern long IosBaseWidth(std.ios_base* stream, long width);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22739", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22739", SetLastError = true)]
 	internal unsafe static extern void DestroyStreambuf(std.br* buffer);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "DestroyIos", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void DestroyIos(std.bs* stream);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22738", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22738", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void IosSetState(std.bs* stream, int state, [MarshalAs(UnmanagedType.U1)] bool reraise);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22467", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22467", SetLastError = true)]
 	internal unsafe static extern std.br* IosRdbuf(std.bs* stream);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22525", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22525", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern std.bt* OstreamInsert(std.bt* stream, double value);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22528", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22528", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern std.bt* OstreamFlush(std.bt* stream);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22754", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22754", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int StreambufPutChar(std.br* buffer, sbyte character);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22735", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22735", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern sbyte* StreambufEback(std.br* buffer);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22736", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22736", SetLastError = true)]
 	internal unsafe static extern sbyte* StreambufGptr(std.br* buffer);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22737", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22737", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern sbyte* StreambufPptr(std.br* buffer);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22740", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22740", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern sbyte* StreambufEgptr(std.br* buffer);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#20537", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#20537", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void StreambufSetg(std.br* buffer, sbyte* first, sbyte* next, sbyte* last);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22548", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22548", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern sbyte* StreambufPbase(std.br* buffer);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22742", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22742", SetLastError = true)]
 	internal unsafe static extern sbyte* StreambufEpptr(std.br* buffer);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22443", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22443", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern sbyte IosFill(std.bs* stream);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22470", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22470", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern std.bs* ConstructIos(std.bs* stream);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22466", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22466", SetLastError = true)]
 	internal unsafe static extern std.br* ConstructStreambuf(std.br* buffer);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22520", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22520", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern std.bt* IosTie(std.bs* stream);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#23393", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#23393", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void OstreamOsfx(std.bt* stream);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22745", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22745", SetLastError = true)]
 	internal unsafe static extern long StreambufPutN(std.br* buffer, sbyte* text, long count);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#19787", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#19787", SetLastError = true)]
 	internal unsafe static extern void* @new(ulong size);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#23955", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#23955", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int __CxxQueryExceptionSize();
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#23956", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#23956", SetLastError = true)]
 	internal unsafe static extern int __CxxDetectRethrow(void* exceptionPointers);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#20214", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#20214", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern double IwBrep_GetTolerance(IwBrep* brep);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18170", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18170", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int IwBrep_WriteToFile(IwBrep* brep, sbyte* fileName, IwFileType fileType, int option);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#20189", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#20189", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void IwVertex_Destroy(IwVertex* vertex);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#20478", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#20478", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern IwVector3d* IwVertex_GetPoint(IwVertex* vertex, IwVector3d* point);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#19317", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#19317", SetLastError = true)]
 	internal unsafe static extern double IwVertex_GetTolerance(IwVertex* vertex);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#16447", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#16447", SetLastError = true)]
 	internal unsafe static extern void IwLoopuse_GetEdgeuses(IwLoopuse* loopUse, SocketRecord* edgeUses);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#16446", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#16446", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern IwFaceuse* IwLoopuse_GetFaceuse(IwLoopuse* loopUse);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#20969", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#20969", SetLastError = true)]
 	internal unsafe static extern void _CxxThrowException(void* exceptionObject, _s__ThrowInfo* throwInfo);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#19843", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#19843", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern IwContext* IwContext_Construct(IwContext* context, uint option1, uint option2, uint option3, uint option4);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#19989", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#19989", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void IwContext_Destroy(IwContext* context);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22029", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22029", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void IwDelete(void* block);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#20163", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#20163", SetLastError = true)]
 	internal unsafe static extern void IwSolutionArray_Destroy(IwSolutionArray* solutions);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#21963", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#21963", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void iwos_WriteBuffer(sbyte* buffer);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#23959", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#23959", SetLastError = true)]
 	internal unsafe static extern void __CxxUnregisterExceptionObject(void* exceptionStorage, int rethrow);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22468", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22468", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void delete(void* block);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#21990", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#21990", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void iwos_Free(void* block, IwMemPool* pool);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#17798", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#17798", SetLastError = true)]
 	internal unsafe static extern void IwLoop_Destroy(IwLoop* loop);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#17805", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#17805", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern IwFace* IwLoop_GetFace(IwLoop* loop);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#17800", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#17800", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void IwLoop_GetLoopuses(IwLoop* loop, IwLoopuse** first, IwLoopuse** second);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#17801", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#17801", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int IwLoop_IsOuterLoop(IwLoop* loop);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#23954", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#23954", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int __CxxExceptionFilter(void* exceptionPointers, void* type, int adjectives, void* buildObject);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#23964", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#23964", SetLastError = true)]
 	internal unsafe static extern void CxxReleaseObject(void* exceptionObject);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#19502", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#19502", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern int IwBSplineSurface_GetCanonical(IwBSplineSurface* surface, uint* uDegree, uint* vDegree, BraceRecord* controlPoints, IwBSplineSurfaceForm* form, BushingRecord* uKnots, BushingRecord* vKnots, CollarRecord* uMultiplicities, CollarRecord* vMultiplicities, IwKnotType* knotType, CollarRecord* weights);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#16426", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#16426", SetLastError = true)]
 	internal unsafe static extern void IwEdge_Destroy(IwEdge* edge);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#16427", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#16427", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern IwCurve* IwEdge_GetCurve(IwEdge* edge);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#15774", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#15774", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern double IwEdge_GetTolerance(IwEdge* edge);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#15813", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#15813", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern IwExtent1d* IwEdge_GetInterval(IwEdge* edge, IwExtent1d* interval);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#16425", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#16425", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern IwVertex* IwEdge_GetOtherVertex(IwEdge* edge, IwVertex* vertex);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#20177", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#20177", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void IwMapPtrToPtr_Destroy(IwMapPtrToPtr* map);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#17527", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#17527", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void IwCacheObj_Destroy(IwCacheObj* cacheObject);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22009", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22009", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void iwos_ErrorMessage(int errorCode, sbyte* fileName, uint line, sbyte* message);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#16618", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#16618", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void IwBSplineCurve_Destroy(IwBSplineCurve* curve);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#15226", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#15226", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern int IwBSplineCurve_GetControlPoints(IwBSplineCurve* curve, BraceRecord* controlPoints, CollarRecord* weights);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#21839", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#21839", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void IwSAGObject_Destroy(IwSAGObject* sagObject);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#17199", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#17199", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern IwBrepIDInterface* GetBrepIDInterface();
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#17222", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#17222", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void ReleaseBrepIDInterface();
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18274", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18274", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int IwBrepIDInterface_GetID(IwBrepIDInterface* idInterface, void* item);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18278", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18278", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern IwBrep* IwBrepIDInterface_GetBrep(IwBrepIDInterface* idInterface);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18350", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18350", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void IwBrepIDInterface_GetObjects(IwBrepIDInterface* idInterface, KeyRecord* ids, BoltRecord* items);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18249", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18249", SetLastError = true)]
 	internal unsafe static extern void IwBrepIDInterface_GetFaceLoopIDs(IwBrepIDInterface* idInterface, int id, KeyRecord* ids);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18250", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18250", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void IwBrepIDInterface_GetLoopEdgeIDs(IwBrepIDInterface* idInterface, int id, KeyRecord* ids);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18280", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18280", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void IwBrepIDInterface_GetAllFaceIDs(IwBrepIDInterface* idInterface, KeyRecord* ids);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18245", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18245", SetLastError = true)]
 	internal unsafe static extern IwFace* IwBrepIDInterface_GetFace(IwBrepIDInterface* idInterface, int id);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18248", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18248", SetLastError = true)]
 	internal unsafe static extern IwEdge* IwBrepIDInterface_GetEdge(IwBrepIDInterface* idInterface, int id);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18251", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18251", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern IwEdgeuse* IwBrepIDInterface_GetEdgeuse(IwBrepIDInterface* idInterface, int id);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18253", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18253", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern IwVertex* IwBrepIDInterface_GetVertex(IwBrepIDInterface* idInterface, int id);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18247", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18247", SetLastError = true)]
 	internal unsafe static extern IwLoop* IwBrepIDInterface_GetLoop(IwBrepIDInterface* idInterface, int id);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18246", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18246", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern IwCurve* IwBrepIDInterface_GetCurve(IwBrepIDInterface* idInterface, int id);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18252", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18252", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern IwSurface* IwBrepIDInterface_GetSurface(IwBrepIDInterface* idInterface, int id);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#21991", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#21991", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void* iwos_Calloc(uint count, uint size, IwMemPool* pool);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#21824", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#21824", SetLastError = true)]
 	internal unsafe static extern IwMemPool* IwObject_GetMemPool(IwObject* iwObject);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#16289", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#16289", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void IwObject_OperatorDelete(void* block);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#21835", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#21835", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void IwObject_Destroy(IwObject* iwObject);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#23958", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#23958", SetLastError = true)]
 	internal unsafe static extern int __CxxRegisterExceptionObject(void* exceptionPointers, void* exceptionStorage);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#23960", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#23960", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void* __RTDynamicCast(void* source, int vfDelta, void* sourceType, void* targetType, int isReference);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#16433", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#16433", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void IwEdgeuse_Destroy(IwEdgeuse* edgeUse);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#16434", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#16434", SetLastError = true)]
 	internal unsafe static extern IwVertexuse* IwEdgeuse_GetVertexuse(IwEdgeuse* edgeUse);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#16432", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#16432", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern IwEdge* IwEdgeuse_GetEdge(IwEdgeuse* edgeUse);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#16438", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#16438", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern IwBSplineCurve* IwEdgeuse_GetUVCurve(IwEdgeuse* edgeUse);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#16437", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#16437", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern IwOrTy IwEdgeuse_GetOrientation(IwEdgeuse* edgeUse);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#17313", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#17313", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void IwVertexuse_Destroy(IwVertexuse* vertexUse);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#17314", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#17314", SetLastError = true)]
 	internal unsafe static extern IwVertex* IwVertexuse_GetVertex(IwVertexuse* vertexUse);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#21826", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#21826", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void IwAObject_Destroy(IwAObject* attributedObject);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#21828", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#21828", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern IwAttribute* IwAObject_FindAttribute(IwAObject* attributedObject, uint attributeId);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#16219", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#16219", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void IwCurve_Notify(IwCurve* curve, IwNotifyOperation operation, void* oldValue, void* newValue);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#21934", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#21934", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void IwCacheMgr_Destroy(IwCacheMgr* cacheManager);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#23970", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#23970", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void* memmove(void* destination, void* source, ulong count);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#21829", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#21829", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void IwAttribute_Destroy(IwAttribute* attribute);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#16741", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#16741", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void IwFace_Destroy(IwFace* face);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#16742", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#16742", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern IwSurface* IwFace_GetSurface(IwFace* face);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#16736", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#16736", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern IwFaceuse* IwFace_GetFaceuse(IwFace* face);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#16743", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#16743", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void IwFace_GetLoops(IwFace* face, ShelfRecord* loops);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#15983", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#15983", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern double IwFace_GetTolerance(IwFace* face);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22042", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22042", SetLastError = true)]
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static extern bool IwIsInitialized();
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#19372", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#19372", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void IwWriteMessage(sbyte* message);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#21938", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#21938", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void IwosWriteMessage(sbyte* message);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#23344", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#23344", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern std.exception* ConstructStdException(std.exception* exception, std.exception* source);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#23348", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#23348", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern std.exception* ConstructStdException(std.exception* exception, sbyte** message);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#23351", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#23351", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void DestroyStdException(std.exception* exception);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#19914", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#19914", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void IwTopology_Destroy(IwTopology* topology);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22624", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22624", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void* realloc(void* block, ulong size);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22625", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22625", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void* malloc(ulong size);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22627", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22627", SetLastError = true)]
 	internal unsafe static extern void* calloc(ulong count, ulong size);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22628", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22628", SetLastError = true)]
 	internal unsafe static extern void free(void* block);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#23345", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#23345", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern std.exception* ConstructStdException(std.exception* exception, sbyte** message, int noCopy);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22089", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22089", SetLastError = true)]
 	internal unsafe static extern ulong LocaleIdToIndex(std.locale.id* id);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22087", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22087", SetLastError = true)]
 	internal unsafe static extern std.locale.facet* LocaleFacetDecref(std.locale.facet* facet);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22147", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22147", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static extern bool CodecvtAlwaysNoconv(std.codecvt_base* codecvt);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#23970", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#23970", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static extern bool IosBaseFail(std.ios_base* stream);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#23978", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#23978", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern int IosBaseSetFlags(std.ios_base* stream, int flags);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#23984", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#23984", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern long IosBasePrecision(std.ios_base* stream, long precision);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22724", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22724", SetLastError = true)]
 	internal unsafe static extern void DestroyOstream(std.bt* stream);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22725", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22725", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern std.bt* OstreamInsert(std.bt* stream, [MarshalAs(UnmanagedType.U1)] bool value);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22729", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22729", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern std.bt* OstreamInsert(std.bt* stream, uint value);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22286", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22286", SetLastError = true)]
 	internal unsafe static extern void DestroyIstream(std.ah* stream);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22287", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22287", SetLastError = true)]
 	internal unsafe static extern std.ah* IstreamExtract(std.ah* stream, bool* value);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22289", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22289", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern std.ah* IstreamExtract(std.ah* stream, int* value);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22288", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22288", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern std.ah* IstreamExtract(std.ah* stream, uint* value);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22290", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22290", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern std.ah* IstreamExtract(std.ah* stream, double* value);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22013", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22013", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern int CodecvtIn(std.bq* codecvt, int* state, sbyte* first1, sbyte* last1, sbyte** mid1, sbyte* first2, sbyte* last2, sbyte** mid2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22015", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22015", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int CodecvtOut(std.bq* codecvt, int* state, sbyte* first1, sbyte* last1, sbyte** mid1, sbyte* first2, sbyte* last2, sbyte** mid2);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22542", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22542", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern sbyte* StreambufBufferBegin(std.br* buffer);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22543", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22543", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern sbyte* StreambufBufferEnd(std.br* buffer);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#20540", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#20540", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void IosClear(std.bs* stream, int state, [MarshalAs(UnmanagedType.U1)] bool reraise);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#20538", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#20538", SetLastError = true)]
 	internal unsafe static extern std.bt* ConstructOstream(std.bt* stream, std.br* buffer, [MarshalAs(UnmanagedType.U1)] bool isStd, int initFlags);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#20562", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#20562", SetLastError = true)]
 	internal unsafe static extern std.ah* ConstructIstream(std.ah* stream, std.br* buffer, [MarshalAs(UnmanagedType.U1)] bool isStd, int initFlags);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22009", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22009", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int CodecvtUnshift(std.bq* codecvt, int* state, sbyte* first, sbyte* last, sbyte** mid);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#20537", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#20537", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern std.locale* StreambufGetLocale(std.br* buffer, std.locale* locale);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22744", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22744", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void StreambufInit(std.br* buffer);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22134", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22134", SetLastError = true)]
 	internal unsafe static extern void StreambufInit(std.br* buffer, sbyte** getFirst, sbyte** getNext, int* getCount, sbyte** putFirst, sbyte** putNext, int* putCount);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22666", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22666", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern ulong LocaleGetFacet(std.locale.facet** facet, std.locale* locale);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#19522", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#19522", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern int HwDetermineFileType(HwFilename* fileName, HwTranslatorCode* translatorCode);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#17012", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#17012", SetLastError = true)]
 	internal unsafe static extern void HwFree(void* block);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#19249", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#19249", SetLastError = true)]
 	internal unsafe static extern void IwVariationalSurface_Destroy(IwVariationalSurface* surface);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#25005", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#25005", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int fclose(_iobuf* file);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#16374", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#16374", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void IwSSEvaluator_Destroy(IwSSEvaluator* evaluator);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#17452", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#17452", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void IwBrepData_Destroy(IwBrepData* brepData);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#19140", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#19140", SetLastError = true)]
 	internal unsafe static extern int ReadPolygonFile(IwContext* context, sbyte* fileName, CursorRecord* points, PlateRecord* polygons, SpacerRecord* normals, TokenRecord* colors, AnchorRecord* textures, IwUnits* units, IwFileType fileType, PinRecord* groups1, PinRecord* groups2, PinRecord* groups3);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#19174", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#19174", SetLastError = true)]
 	internal unsafe static extern int WritePolygonFile(sbyte* fileName, CursorRecord* points, PlateRecord* polygons, SpacerRecord* normals, TokenRecord* colors, AnchorRecord* textures, IwUnits units, IwFileType fileType, uint option1, uint option2);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#19327", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#19327", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern int IwPolyBrep_ConvertToBrep(IwPolyBrep* polyBrep, IwProgressTracker* tracker, IwBrep** brep);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#19326", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#19326", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern int IwSSExec_CreateSubDBrep(IwContext* context, IwPolyBrep* polyBrep, IwBrep* referenceBrep, double tolerance, int level, IwSSExec.SubDQuality quality, int option, IwSubdivisionSurfaceType surfaceType, IwAxis2Placement* placement, int flag1, int flag2, int flag3, double angle, IwProgressTracker* tracker, IwBrep** brep);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#16363", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#16363", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void IwPolyBrep_GetFaces(IwPolyBrep* polyBrep, GripRecord* faces);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#16441", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#16441", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int IwPolyBrep_Check(IwPolyBrep* polyBrep);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#16488", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#16488", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void IwPolyBrep_Destroy(IwPolyBrep* polyBrep);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#19282", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#19282", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void HwProgressTrackerInterface_Destroy(HwProgressTrackerInterface* tracker);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#17321", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#17321", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void IwGrid2D_Destroy(IwGrid2D* grid);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#17534", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#17534", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern IwPolyBrep* IwPolyBrep_Construct(IwPolyBrep* polyBrep, double tolerance, uint size1, uint size2, uint size3, uint size4, uint size5, uint size6, uint size7);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#17531", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#17531", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void IwPolyBrep_GetEdges(IwPolyBrep* polyBrep, LinkRecord2* edges);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#17532", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#17532", SetLastError = true)]
 	internal unsafe static extern void IwPolyBrep_GetVertices(IwPolyBrep* polyBrep, HingeRecord* vertices);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#19310", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#19310", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int IwPolyBrep_LoadData(IwPolyBrep* polyBrep, IwPolyBrepData* data, StubRecord* items);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#19649", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#19649", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern IwPolyBrep* CreatePolyBrep(IwContext* context, double tolerance, GasketRecord* points, BushingRecord* values, WedgeRecord* faces, BraceRecord* list1, BraceRecord* list2, BraceRecord* list3, BushingRecord* values1, BushingRecord* values2, BushingRecord* values3, BushingRecord* values4, BushingRecord* values5, BushingRecord* values6, Record80A* extra1, Record80B* extra2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#19616", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#19616", SetLastError = true)]
 	internal unsafe static extern IwPolyBrep* CreatePolyBrep(IwContext* context, double tolerance, GasketRecord* points, BushingRecord* values, GasketRecord* faces, BraceRecord* list1, BraceRecord* list2, BraceRecord* list3, BushingRecord* values1, BushingRecord* values2, BushingRecord* values3, BushingRecord* values4, BushingRecord* values5, BushingRecord* values6, Record80A* extra1, Record80B* extra2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#19616", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#19616", SetLastError = true)]
 	internal unsafe static extern int WritePolyBrepData(IwContext* context, sbyte* fileName, GasketRecord* points, BushingRecord* values, WedgeRecord* faces, BraceRecord* list1, BraceRecord* list2, BraceRecord* list3, CaseRecord* cases1, CaseRecord* cases2, CaseRecord* cases3, CaseRecord* cases4, CaseRecord* cases5, CaseRecord* cases6, NodeRecord* nodes, BucketRecord* buckets);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#16520", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#16520", SetLastError = true)]
 	internal unsafe static extern int IwPolyBrep_Validate(IwPolyBrep* polyBrep);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18499", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18499", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern int IwPolyBrep_WriteToFile(IwPolyBrep* polyBrep, sbyte* fileName, IwFileType fileType);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#21994", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#21994", SetLastError = true)]
 	internal unsafe static extern void* IwContextAllocate(ulong size, IwContext* context);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#17147", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#17147", SetLastError = true)]
 	internal unsafe static extern void IwAssembly_Destroy(IwAssembly* assembly);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#25015", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#25015", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern ulong fwrite(void* buffer, ulong size, ulong count, _iobuf* file);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#19845", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#19845", SetLastError = true)]
 	internal unsafe static extern IwContext* IwContext_Construct(IwContext* context, IwMemPool* pool, uint option1, uint option2, uint option3, uint option4);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18443", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18443", SetLastError = true)]
 	internal unsafe static extern int HwTSLibSatWrite(HwFilename* fileName, HwExportOptions* options, HwAbstractMessageLogger* logger, HwProgressTrackerInterface* tracker, HwHeaderInfo* header, double tolerance, HwUnitsAndScale2 unitsAndScale, BraceRecord* points, CursorRecord* vertices, PlateRecord* polygons, AnchorRecord* list1, AnchorRecord* list2, GripRecord* faces, TokenRecord* colors);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#16678", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#16678", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void IwTriangleBag_Destroy(IwTriangleBag* triangleBag);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#28176", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#28176", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int memcpy_s(void* destination, ulong destinationSize, void* source, ulong count);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#19127", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#19127", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void IwMTNCompositeEdge_Destroy(IwMTNCompositeEdge* edge);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18555", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18555", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void IwPolyEdge_Destroy(IwPolyEdge* edge);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#17328", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#17328", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void IwAssemblyInstance_Destroy(IwAssemblyInstance* instance);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#19628", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#19628", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern HwStdString* HwStdString_Construct(HwStdString* text, sbyte* value);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#19635", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#19635", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern HwStdString* HwStdString_Construct(HwStdString* text, HwStdString* value);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#19695", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#19695", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void HwStdString_Destroy(HwStdString* text);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18561", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18561", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern double IwVector3d_Angle(IwVector3d* first, IwVector3d* second, IwVector3d* reference);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#19523", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#19523", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void IwBSplineSurface_Destroy(IwBSplineSurface* surface);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#16962", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#16962", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void IwSurfaceFitting_Destroy(IwSurfaceFitting* fitting);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#21016", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#21016", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void _lock_file(_iobuf* file);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#16678", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#16678", SetLastError = true)]
 	internal unsafe static extern void IwSurfaceMorphing_Destroy(IwSurfaceMorphing* morphing);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#17151", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#17151", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern IwProgressTracker* IwProgressTracker_Construct(IwProgressTracker* tracker);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#17153", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#17153", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void IwProgressTracker_Update(IwProgressTracker* tracker, sbyte* message, double start, double end);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#24943", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#24943", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int setvbuf(_iobuf* file, sbyte* buffer, int mode, ulong size);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18803", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18803", SetLastError = true)]
 	internal unsafe static extern void HwAbstractMessageLogger_Destroy(HwAbstractMessageLogger* logger);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#16699", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#16699", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void IwMapPtrToPtr_GetKeys(IwMapPtrToPtr* map, SeatRecord* keys);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#16701", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#16701", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void IwMapPtrToPtr_GetValues(IwMapPtrToPtr* map, SeatRecord* values);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#25003", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#25003", SetLastError = true)]
 	internal unsafe static extern int fsetpos(_iobuf* file, long* position);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#19962", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#19962", SetLastError = true)]
 	internal unsafe static extern VertexSubDAttr* VertexSubDAttr_Construct(VertexSubDAttr* attribute);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18086", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18086", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void IwBlendSection_Destroy(IwBlendSection* section);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#24990", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#24990", SetLastError = true)]
 	internal unsafe static extern int @remove(sbyte* fileName);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#19623", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#19623", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void IwPolyBrepData_Destroy(IwPolyBrepData* data);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#19650", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#19650", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern int ReadPolyBrepData(IwContext* context, uint* count, StubRecord* items, IwPolyBrepData** data, IwDatabaseIO* databaseIO);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#24989", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#24989", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int fgetc(_iobuf* file);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18568", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18568", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern IwBrepIDInterface* IwBrepIDInterface_Construct(IwBrepIDInterface* idInterface, IwBrep* brep);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#15206", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#15206", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern IwAxis2Placement* IwAxis2Placement_Construct(IwAxis2Placement* placement, IwVector3d* origin);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#17074", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#17074", SetLastError = true)]
 	internal unsafe static extern void IwAxis2Placement_Transform(IwAxis2Placement* placement, double angle, IwVector3d* axis);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#17147", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#17147", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void IwSSExec_SetOption(IwSSExec* exec, int option);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#24970", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#24970", SetLastError = true)]
 	internal unsafe static extern int fflush(_iobuf* file);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#25004", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#25004", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern int _fseeki64(_iobuf* file, long offset, int origin);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#25002", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#25002", SetLastError = true)]
 	internal unsafe static extern int fgetpos(_iobuf* file, long* position);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#17810", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#17810", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void IwGrid_Destroy(IwGrid* grid);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#19791", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#19791", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void* IwObjectAllocate(ulong size, IwContext* context);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18532", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18532", SetLastError = true)]
 	internal unsafe static extern void IwPolyVertex_Destroy(IwPolyVertex* vertex);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18548", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18548", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void IwPolyVertex_GetNeighbors(IwPolyVertex* vertex, HingeRecord* neighbors);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18553", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18553", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern int IwPolyVertex_GetValence(IwPolyVertex* vertex);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#20038", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#20038", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern sbyte* strstr(sbyte* text, sbyte* pattern);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18330", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18330", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void IwHermiteSurfaceGrid_Destroy(IwHermiteSurfaceGrid* grid);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#24999", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#24999", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern int ungetc(int character, _iobuf* file);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#21831", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#21831", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void IwAObject_AddAttribute(IwAObject* attributedObject, IwAttribute* attribute);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#21992", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#21992", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern IwMemPool* IwMemPool_Create(int kind, uint blockSize, uint blockCount);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#21017", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#21017", SetLastError = true)]
 	internal unsafe static extern void _unlock_file(_iobuf* file);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18343", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18343", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void IwSSBrep_SetFlag(IwSSBrep* brep, [MarshalAs(UnmanagedType.U1)] bool value);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18708", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18708", SetLastError = true)]
 	internal unsafe static extern void IwMTNCompositeFace_Destroy(IwMTNCompositeFace* face);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18710", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18710", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void IwPolyFace_Destroy(IwPolyFace* face);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18716", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18716", SetLastError = true)]
 	internal unsafe static extern IwVector3d* IwPolyFace_GetNormal(IwPolyFace* face, IwVector3d* normal, int option1, int option2);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18712", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18712", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern int IwPolyFace_IsPlanar(IwPolyFace* face, int option, double tolerance);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#25014", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#25014", SetLastError = true)]
 	internal unsafe static extern _iobuf* OpenFileShared(sbyte* fileName, int mode, int shareFlag);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22115", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#22115", SetLastError = true)]
 	internal unsafe static extern std.locale._Locimp* LocaleInit();
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#23969", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#23969", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void LockitLock(int lockKind);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#23970", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#23970", SetLastError = true)]
 	internal static extern void LockitUnlock(int lockKind);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#23679", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#23679", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern std.bad_cast* ConstructBadCast(std.bad_cast* exception, sbyte* message);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#19019", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#19019", SetLastError = true)]
 	internal unsafe static extern void IwMeshToNurbs_Destroy(IwMeshToNurbs* converter);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18487", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18487", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void HwHeaderInfo_Destroy(HwHeaderInfo* header);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18555", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18555", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern int IwPolyEdge_GetSharpness(IwPolyEdge* edge, double* sharpness);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18538", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18538", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern VertexSubDAttr* IwPolyVertex_GetSubDAttr(IwPolyVertex* vertex);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18554", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18554", SetLastError = true)]
 	internal unsafe static extern int IwPolyVertex_GetSharpness(IwPolyVertex* vertex, double* sharpness);
 
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#25012", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#25012", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int fputc(int character, _iobuf* file);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18608", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "#18608", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	internal unsafe static extern void IwCPolyFace_Destroy(IwCPolyFace* face);
 

@@ -1,0 +1,148 @@
+using System;
+using System.Runtime.InteropServices;
+
+// Module1's load and unload machinery: the start (the static constructor), the default domain and the exit lists.
+internal partial class Module1
+{
+	internal static uint __native_dllmain_reason = uint.MaxValue;
+
+	internal static uint __native_vcclrit_reason = uint.MaxValue;
+
+	internal static __enative_startup_state __native_startup_state;
+
+	// per-process initialization done
+	internal static bool cb;
+
+	// native initialization done
+	internal static bool ce;
+
+	// this module started the native side, so _cexit runs on the way out
+	internal static bool ci;
+
+	// the module's users
+	internal static int cf;
+
+	// the process exit list: begin, end (encoded) and size
+	internal static unsafe void** cq;
+
+	internal static unsafe void** cr;
+
+	internal static ulong cp;
+
+	static unsafe Module1()
+	{
+		b.LanguageSupport languageSupport;
+		Construct(&languageSupport);
+		try
+		{
+			Initialize(&languageSupport);
+		}
+		finally
+		{
+			Destruct(&languageSupport);
+		}
+	}
+
+	// this module has per-process initialization to run: its process exit list
+	internal static bool ei()
+	{
+		return true;
+	}
+
+	// and native initialization: the C runtime of its native half
+	internal static bool ej()
+	{
+		return true;
+	}
+
+	internal static void el()
+	{
+		if (ej() && !ce && __native_startup_state == __enative_startup_state.__uninitialized)
+		{
+			__native_startup_state = __enative_startup_state.__initialized;
+			ci = true;
+			ce = true;
+		}
+		if (ei() && !cb)
+		{
+			cb = _initatexit_m() != 0;
+		}
+	}
+
+	internal static unsafe void ez(b.LanguageSupport* e)
+	{
+		LoadProgress = b.Progress.State.Started;
+		if (NeedsInitialization())
+		{
+			StartupProgress = b.Progress.State.Started;
+			InitializeDefaultDomain(e);
+			StartupProgress = b.Progress.State.Initialized;
+		}
+		_initatexit_app_domain();
+		RegisterUnloadHandler(e);
+		UnloadRegistered = true;
+		ExitHandlerArmed = 1;
+		LoadProgress = b.Progress.State.Initialized;
+	}
+
+	internal static unsafe void fc()
+	{
+		UninitializeDefaultDomain(null);
+	}
+
+	internal static unsafe void fo(object o)
+	{
+		ManagedCookie = GCHandle.ToIntPtr(GCHandle.Alloc(o)).ToPointer();
+	}
+
+	internal static object fp()
+	{
+		ValueType handle = GetCookieHandle();
+		return (handle != null) ? ((GCHandle)handle).Target : null;
+	}
+
+	internal static unsafe void fq()
+	{
+		ValueType handle = GetCookieHandle();
+		if (handle != null)
+		{
+			((GCHandle)handle).Free();
+			ManagedCookie = null;
+		}
+	}
+
+	internal static unsafe void _exit_callback()
+	{
+		RunExitList(ref cq, ref cr, ref cp);
+	}
+
+	internal static unsafe void _app_exit_callback()
+	{
+		RunExitList(ref __onexitbegin_app_domain, ref __onexitend_app_domain, ref __exit_list_size_app_domain);
+	}
+
+	// runs an exit list's entries, newest first, then frees it
+	private static unsafe void RunExitList(ref void** encodedBegin, ref void** encodedEnd, ref ulong size)
+	{
+		if (size == 0)
+		{
+			return;
+		}
+		void** begin = (void**)_decode_pointer(encodedBegin);
+		try
+		{
+			for (void** end = (void**)_decode_pointer(encodedEnd); --end >= begin;)
+			{
+				((delegate*<void>)_decode_pointer(*end))();
+			}
+		}
+		finally
+		{
+			Marshal.FreeHGlobal(new IntPtr(begin));
+			encodedBegin = null;
+			encodedEnd = null;
+			size = 0;
+			ReleaseLockRef();
+		}
+	}
+}
