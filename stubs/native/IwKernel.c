@@ -10,11 +10,9 @@
 
 #define ORDINAL(name) __asm__("\"" name "\"")
 
-/* a memory pool: the count of its live blocks comes first */
+/* a memory pool: the count of its live blocks */
 typedef struct IwMemPool {
 	long blocks;
-	int kind;
-	unsigned block_size;
 } IwMemPool;
 
 /* every block that the kernel hands out starts with the pool that it came from */
@@ -48,13 +46,8 @@ static void pool_free(void *pointer)
 IwMemPool *IwMemPool_Create(int kind, unsigned blockSize, unsigned blockCount) ORDINAL("#21992");
 IwMemPool *IwMemPool_Create(int kind, unsigned blockSize, unsigned blockCount)
 {
-	IwMemPool *pool = calloc(1, sizeof(IwMemPool));
-	if (pool != NULL) {
-		pool->kind = kind;
-		pool->block_size = blockSize;
-	}
-	(void)blockCount;
-	return pool;
+	(void)kind; (void)blockSize; (void)blockCount;
+	return calloc(1, sizeof(IwMemPool));
 }
 
 IwMemPool *IwObject_GetMemPool(void *object) ORDINAL("#21824");
@@ -66,8 +59,8 @@ IwMemPool *IwObject_GetMemPool(void *object)
 void iwos_Free(void *block, IwMemPool *pool) ORDINAL("#21990");
 void iwos_Free(void *block, IwMemPool *pool)
 {
-	if (block != NULL && IwObject_GetMemPool(block) == pool)
-		pool_free(block);
+	(void)pool;
+	pool_free(block);
 }
 
 /* a context keeps the pool that its objects come from */
