@@ -8,7 +8,6 @@ internal enum CatRTCTraceLevel
 internal enum __enative_startup_state
 {
 	__uninitialized,
-	__initializing,
 	__initialized
 }
 

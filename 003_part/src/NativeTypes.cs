@@ -735,7 +735,6 @@ internal struct IwSSExec
 internal enum __enative_startup_state
 {
 	__uninitialized,
-	__initializing,
 	__initialized
 }
 
