@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-// The managed module-loading classes that 001 and 003 throw and register through: one source, compiled into both parts.
+// The managed module-loading classes that LyncClientNative and GeometryKernelBridge throw and register through: one source, compiled into both parts.
 namespace ModuleLoading
 {
 	internal class ModuleLoadException : Exception

@@ -1,4 +1,4 @@
-/* Stand-in for the native search dialog (CATAfrSearchDlg) that owns part 002's dialog, a piece of the host
+/* Stand-in for the native search dialog (CATAfrSearchDlg) that owns CommandSearchDialog's dialog, a piece of the host
  * that isn't rebuilt here: its import CommandSelected, which prints the header id of the line that was clicked.
  * Built beside examples/SearchDialog as libAfrSearchDlgNative.so (AfrSearchDlgNative.dll on Windows). */
 #include <stdint.h>

@@ -1,5 +1,5 @@
-/* Stand-in for the geometry kernel that 003 imports from (IwKernel): a host that can't be had here.
- * It exports, under the names and ordinals that 003's declarations give, the entry points that 003's jobs reach:
+/* Stand-in for the geometry kernel that GeometryKernelBridge imports from (IwKernel): a host that can't be had here.
+ * It exports, under the names and ordinals that GeometryKernelBridge's declarations give, the entry points that its jobs reach:
  * a memory pool that counts its blocks, a brep read from the stand-in's own plain file format (README),
  * the brep's id interface and queries, the kernel's destroy and free calls, the locale facet destructors and locks.
  * Built with stubs/native/crt.c as libIwKernel.so. */

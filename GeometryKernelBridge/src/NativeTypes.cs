@@ -1,4 +1,4 @@
-// The native types that 003's imports only point at: opaque, as 001 writes its own, and the enums that the signatures name.
+// The native types that GeometryKernelBridge's imports only point at: opaque, as LyncClientNative writes its own, and the enums that the signatures name.
 using System.Runtime.InteropServices;
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]

@@ -1,6 +1,6 @@
 using System.Runtime.InteropServices;
 
-// 003's own module-loading types, beside the shared ones in common/ModuleLoading.cs
+// GeometryKernelBridge's own module-loading types, beside the shared ones in common/ModuleLoading.cs
 namespace ModuleLoading
 {
 	[StructLayout(LayoutKind.Sequential, Size = 8)]
