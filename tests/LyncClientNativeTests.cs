@@ -62,7 +62,7 @@ public class LyncClientNativeTests
 	[Fact]
 	public void StaticConstructorLoadsTheModuleOnce()
 	{
-		Assert.Equal(1, Module1.cf);
+		Assert.Equal(1, Module1.UserCount);
 		Assert.False(Module1.NeedsInitialization());
 		Assert.True(Module1.UnloadRegistered);
 		Assert.Equal(1, Module1.ExitHandlerArmed);
@@ -72,7 +72,7 @@ public class LyncClientNativeTests
 	[Fact]
 	public unsafe void DomainUnloadRunsTheExitListOnceAndUninitializesTheDefaultDomain()
 	{
-		Assert.Equal(1, Module1.cf);
+		Assert.Equal(1, Module1.UserCount);
 		void** end = (void**)Module1._decode_pointer(Module1.__onexitend_app_domain);
 		*end = Module1._encode_pointer((delegate*<void>)&CountExitListRun);
 		Module1.__onexitend_app_domain = (void**)Module1._encode_pointer(end + 1);
@@ -80,9 +80,9 @@ public class LyncClientNativeTests
 		Module1.DomainUnload(null, EventArgs.Empty);
 		Module1.DomainUnload(null, EventArgs.Empty);
 		Assert.Equal(1, exitListRuns);
-		Assert.Equal(0, Module1.cf);
-		Assert.True(Module1.__onexitbegin_app_domain == null && Module1.cq == null);
-		Assert.False(Module1.cb || Module1.ce || Module1.ci);
+		Assert.Equal(0, Module1.UserCount);
+		Assert.True(Module1.__onexitbegin_app_domain == null && Module1.__onexitbegin_m == null);
+		Assert.False(Module1.ProcessInitialized || Module1.NativeInitialized || Module1.StartedNativeSide);
 		Assert.Equal((lync::__enative_startup_state)0, Module1.__native_startup_state);
 		Assert.False(Module1.HasLockObject());
 		Module1.ResetExitCallbackGate();

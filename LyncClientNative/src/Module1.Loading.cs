@@ -11,23 +11,23 @@ internal partial class Module1
 	internal static __enative_startup_state __native_startup_state;
 
 	// per-process initialization done
-	internal static bool cb;
+	internal static bool ProcessInitialized;
 
 	// native initialization done
-	internal static bool ce;
+	internal static bool NativeInitialized;
 
 	// this module started the native side, so _cexit runs on the way out
-	internal static bool ci;
+	internal static bool StartedNativeSide;
 
 	// the module's users
-	internal static int cf;
+	internal static int UserCount;
 
 	// the process exit list: begin, end (encoded) and size
-	internal static unsafe void** cq;
+	internal static unsafe void** __onexitbegin_m;
 
-	internal static unsafe void** cr;
+	internal static unsafe void** __onexitend_m;
 
-	internal static ulong cp;
+	internal static ulong __exit_list_size_m;
 
 	static unsafe Module1()
 	{
@@ -44,32 +44,32 @@ internal partial class Module1
 	}
 
 	// this module has per-process initialization to run: its process exit list
-	internal static bool ei()
+	internal static bool HasProcessInitialization()
 	{
 		return true;
 	}
 
 	// and native initialization: the C runtime of its native half
-	internal static bool ej()
+	internal static bool HasNativeInitialization()
 	{
 		return true;
 	}
 
-	internal static void el()
+	internal static void InitializeNativeAndProcess()
 	{
-		if (ej() && !ce && __native_startup_state == __enative_startup_state.__uninitialized)
+		if (HasNativeInitialization() && !NativeInitialized && __native_startup_state == __enative_startup_state.__uninitialized)
 		{
 			__native_startup_state = __enative_startup_state.__initialized;
-			ci = true;
-			ce = true;
+			StartedNativeSide = true;
+			NativeInitialized = true;
 		}
-		if (ei() && !cb)
+		if (HasProcessInitialization() && !ProcessInitialized)
 		{
-			cb = _initatexit_m() != 0;
+			ProcessInitialized = _initatexit_m() != 0;
 		}
 	}
 
-	internal static unsafe void ez(b.LanguageSupport* e)
+	internal static unsafe void RunLoadSequence(b.LanguageSupport* e)
 	{
 		LoadProgress = b.Progress.State.Started;
 		if (NeedsInitialization())
@@ -85,23 +85,23 @@ internal partial class Module1
 		LoadProgress = b.Progress.State.Initialized;
 	}
 
-	internal static unsafe void fc()
+	internal static unsafe void UninitializeInDefaultDomain()
 	{
 		UninitializeDefaultDomain(null);
 	}
 
-	internal static unsafe void fo(object o)
+	internal static unsafe void AllocCookieHandle(object o)
 	{
 		ManagedCookie = GCHandle.ToIntPtr(GCHandle.Alloc(o)).ToPointer();
 	}
 
-	internal static object fp()
+	internal static object GetLockObject()
 	{
 		ValueType handle = GetCookieHandle();
 		return (handle != null) ? ((GCHandle)handle).Target : null;
 	}
 
-	internal static unsafe void fq()
+	internal static unsafe void FreeCookieHandle()
 	{
 		ValueType handle = GetCookieHandle();
 		if (handle != null)
@@ -113,7 +113,7 @@ internal partial class Module1
 
 	internal static unsafe void _exit_callback()
 	{
-		RunExitList(ref cq, ref cr, ref cp);
+		RunExitList(ref __onexitbegin_m, ref __onexitend_m, ref __exit_list_size_m);
 	}
 
 	internal static unsafe void _app_exit_callback()

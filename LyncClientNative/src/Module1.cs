@@ -300,7 +300,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool NeedsInitialization()
 	{
-		return (ei() && !cb) || (ej() && !ce && __native_startup_state == (__enative_startup_state)0);
+		return (HasProcessInitialization() && !ProcessInitialized) || (HasNativeInitialization() && !NativeInitialized && __native_startup_state == __enative_startup_state.__uninitialized);
 	}
 
 	internal static void ResetExitHandlerArmed()
@@ -341,7 +341,7 @@ internal partial class Module1
 	internal static unsafe void InitializeDefaultDomain(b.LanguageSupport* e)
 	{
 		SetMessage((NativeHandleSlot*)e, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-		el();
+		InitializeNativeAndProcess();
 	}
 
 	[DebuggerStepThrough]
@@ -359,14 +359,14 @@ internal partial class Module1
 	internal static unsafe int UninitializeDefaultDomain(void* cookie)
 	{
 		_exit_callback();
-		cb = false;
-		if (ci)
+		ProcessInitialized = false;
+		if (StartedNativeSide)
 		{
 			_cexit();
 			__native_startup_state = (__enative_startup_state)0;
-			ci = false;
+			StartedNativeSide = false;
 		}
-		ce = false;
+		NativeInitialized = false;
 		return 0;
 	}
 
@@ -376,11 +376,11 @@ internal partial class Module1
 	{
 		if (ExitHandlerArmed != 0 && Interlocked.Exchange(ref ExitCallbackGate, 1) == 0)
 		{
-			bool lastUser = Interlocked.Decrement(ref cf) == 0;
+			bool lastUser = Interlocked.Decrement(ref UserCount) == 0;
 			_app_exit_callback();
 			if (lastUser)
 			{
-				fc();
+				UninitializeInDefaultDomain();
 			}
 		}
 	}
@@ -391,11 +391,11 @@ internal partial class Module1
 	{
 		try
 		{
-			bool lastUser = Interlocked.Decrement(ref cf) == 0;
+			bool lastUser = Interlocked.Decrement(ref UserCount) == 0;
 			UninitializeAppDomain();
 			if (lastUser)
 			{
-				fc();
+				UninitializeInDefaultDomain();
 			}
 		}
 		catch (Exception ex)
@@ -423,10 +423,10 @@ internal partial class Module1
 			}
 			finally
 			{
-				Interlocked.Increment(ref cf);
+				Interlocked.Increment(ref UserCount);
 				flag = true;
 			}
-			ez(e);
+			RunLoadSequence(e);
 		}
 		catch (Exception ex2)
 		{
@@ -500,7 +500,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool HasLockObject()
 	{
-		return (byte)((fp() != null) ? 1 : 0) != 0;
+		return GetLockObject() != null;
 	}
 
 	[DebuggerStepThrough]
@@ -510,7 +510,7 @@ internal partial class Module1
 		{
 			object o = new object();
 			ManagedCookie = null;
-			fo(o);
+			AllocCookieHandle(o);
 			InitDepth = 0;
 		}
 		InitDepth++;
@@ -523,7 +523,7 @@ internal partial class Module1
 		bool result = false;
 		if (HasLockObject())
 		{
-			Monitor.Enter(fp());
+			Monitor.Enter(GetLockObject());
 			result = true;
 		}
 		return result;
@@ -536,7 +536,7 @@ internal partial class Module1
 		bool result = false;
 		if (HasLockObject())
 		{
-			Monitor.Exit(fp());
+			Monitor.Exit(GetLockObject());
 			result = true;
 		}
 		return result;
@@ -556,7 +556,7 @@ internal partial class Module1
 		InitDepth--;
 		if (InitDepth == 0)
 		{
-			fq();
+			FreeCookieHandle();
 		}
 	}
 
@@ -567,9 +567,9 @@ internal partial class Module1
 		int result = 0;
 		if (EnsureLock() == flag)
 		{
-			cq = (void**)_encode_pointer(Marshal.AllocHGlobal(256).ToPointer());
-			cr = cq;
-			cp = 32uL;
+			__onexitbegin_m = (void**)_encode_pointer(Marshal.AllocHGlobal(256).ToPointer());
+			__onexitend_m = __onexitbegin_m;
+			__exit_list_size_m = 32uL;
 			result = 1;
 		}
 		return result;
