@@ -123,7 +123,7 @@ public class GeometryKernelBridgeTests
 	[Fact]
 	public unsafe void ModuleLoadsOnceAndDomainUnloadRunsItsExitListOnce()
 	{
-		Assert.Equal(1, Module1.bxq);
+		Assert.Equal(1, Module1.UserCount);
 		Assert.False(Module1.ShouldRunExitCleanup() || Module1.IsLoaderActive());
 		Assert.True(Module1.IsUnloadRegistered);
 		Assert.Equal(1, Module1.ExitHandlerEnabled);
@@ -137,17 +137,17 @@ public class GeometryKernelBridgeTests
 			long* node = (long*)Module1.@new(16);
 			long* facet = (long*)Module1.@new(16);
 			*facet = 1;
-			node[0] = (long)Module1.byb;
+			node[0] = (long)Module1.FacetListHead;
 			node[1] = (long)facet;
-			Module1.byb = (_Fac_node*)node;
+			Module1.FacetListHead = (_Fac_node*)node;
 		}
 		Module1.OnDomainUnload(null, EventArgs.Empty);
 		Module1.OnDomainUnload(null, EventArgs.Empty);
-		Assert.True(Module1.byb == null);
+		Assert.True(Module1.FacetListHead == null);
 		Assert.Equal(heapBlocks, Blocks(heap));
-		Assert.Equal(0, Module1.bxq);
-		Assert.True(Module1.__onexitbegin_app_domain == null && Module1.byd == null);
-		Assert.False(Module1.bxm || Module1.bxp || Module1.bxt);
+		Assert.Equal(0, Module1.UserCount);
+		Assert.True(Module1.__onexitbegin_app_domain == null && Module1.__onexitbegin_m == null);
+		Assert.False(Module1.ProcessInitialized || Module1.NativeInitialized || Module1.StartedNativeSide);
 		Assert.Equal((kernel::__enative_startup_state)0, Module1.__native_startup_state);
 		Assert.False(Module1.TryEnterStateLock());
 		Module1.delete(first);

@@ -15,29 +15,29 @@ internal partial class Module1
 	internal static __enative_startup_state __native_startup_state;
 
 	// per-process initialization done
-	internal static bool bxm;
+	internal static bool ProcessInitialized;
 
 	// the load sequence is running
-	internal static bool bxo;
+	internal static bool LoadSequenceRunning;
 
 	// native initialization done
-	internal static bool bxp;
+	internal static bool NativeInitialized;
 
 	// the module's users
-	internal static int bxq;
+	internal static int UserCount;
 
 	// this module started the native side, so _cexit runs on the way out
-	internal static bool bxt;
+	internal static bool StartedNativeSide;
 
 	// the head of the list of locale facet nodes to destroy
-	internal unsafe static std._Fac_node* byb;
+	internal unsafe static std._Fac_node* FacetListHead;
 
 	// the process exit list: size, begin and end (encoded)
-	internal static ulong byc;
+	internal static ulong __exit_list_size_m;
 
-	internal unsafe static void** byd;
+	internal unsafe static void** __onexitbegin_m;
 
-	internal unsafe static void** bye;
+	internal unsafe static void** __onexitend_m;
 
 	unsafe static Module1()
 	{
@@ -54,34 +54,34 @@ internal partial class Module1
 	}
 
 	// this module has per-process initialization to run: its process exit list
-	internal static bool dfc()
+	internal static bool HasProcessInitialization()
 	{
 		return true;
 	}
 
 	// and native initialization: the C runtime of its native half
-	internal static bool dfd()
+	internal static bool HasNativeInitialization()
 	{
 		return true;
 	}
 
-	internal static void dfg()
+	internal static void InitializeNativeAndProcess()
 	{
-		if (Module1.dfd() && !Module1.bxp && Module1.__native_startup_state == __enative_startup_state.__uninitialized)
+		if (Module1.HasNativeInitialization() && !Module1.NativeInitialized && Module1.__native_startup_state == __enative_startup_state.__uninitialized)
 		{
 			Module1.__native_startup_state = __enative_startup_state.__initialized;
-			Module1.bxt = true;
-			Module1.bxp = true;
+			Module1.StartedNativeSide = true;
+			Module1.NativeInitialized = true;
 		}
-		if (Module1.dfc() && !Module1.bxm)
+		if (Module1.HasProcessInitialization() && !Module1.ProcessInitialized)
 		{
-			Module1.bxm = Module1._initatexit_m() != 0;
+			Module1.ProcessInitialized = Module1._initatexit_m() != 0;
 		}
 	}
 
-	internal unsafe static void dfu(LanguageSupport* languageSupport)
+	internal unsafe static void RunLoadSequence(LanguageSupport* languageSupport)
 	{
-		Module1.bxo = true;
+		Module1.LoadSequenceRunning = true;
 		try
 		{
 			Module1.StartupProgressState = Progress.State.Started;
@@ -100,27 +100,27 @@ internal partial class Module1
 		}
 		finally
 		{
-			Module1.bxo = false;
+			Module1.LoadSequenceRunning = false;
 		}
 	}
 
-	internal unsafe static void dfx()
+	internal unsafe static void UninitializeInDefaultDomain()
 	{
 		Module1.RunExitCallbackAndCleanup(null);
 	}
 
-	internal unsafe static void dgq(object value)
+	internal unsafe static void AllocManagedStateHandle(object value)
 	{
 		Module1.ManagedStateHandle = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToPointer();
 	}
 
-	internal static object dgr()
+	internal static object GetManagedState()
 	{
 		ValueType handle = Module1.GetManagedStateObject();
 		return (handle != null) ? ((GCHandle)handle).Target : null;
 	}
 
-	internal unsafe static void dgs()
+	internal unsafe static void FreeManagedStateHandle()
 	{
 		ValueType handle = Module1.GetManagedStateObject();
 		if (handle != null)
@@ -150,7 +150,7 @@ internal partial class Module1
 
 	internal unsafe static void _exit_callback()
 	{
-		Module1.RunExitList(ref Module1.byd, ref Module1.bye, ref Module1.byc);
+		Module1.RunExitList(ref Module1.__onexitbegin_m, ref Module1.__onexitend_m, ref Module1.__exit_list_size_m);
 	}
 
 	internal unsafe static void _app_exit_callback()
@@ -183,18 +183,18 @@ internal partial class Module1
 		}
 	}
 
-	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "dgi", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "FacetNodeDestructor", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern void dgi(std._Fac_node* node);
+	internal unsafe static extern void FacetNodeDestructor(std._Fac_node* node);
 
-	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "dgn", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "LocaleFacetDestructor", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern void dgn(std.locale.facet* facet);
+	internal unsafe static extern void LocaleFacetDestructor(std.locale.facet* facet);
 
-	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "cwr", SetLastError = true)]
+	[DllImport("IwKernel", ExactSpelling = true, CallingConvention = CallingConvention.Cdecl, EntryPoint = "SubDNurbsInterfaceDestructor", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void cwr();
+	internal static extern void SubDNurbsInterfaceDestructor();
 }

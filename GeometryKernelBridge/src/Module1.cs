@@ -217,7 +217,7 @@ internal partial class Module1
 
 	internal unsafe static void DestroyLocaleFacet(std.locale.facet* facet)
 	{
-		Module1.dgn(facet);
+		Module1.LocaleFacetDestructor(facet);
 		return;
 	}
 
@@ -254,7 +254,7 @@ internal partial class Module1
 
 	internal unsafe static void DestroySubDNurbsInterface(SubDNurbsInterface* subDInterface)
 	{
-		Module1.cwr();
+		Module1.SubDNurbsInterfaceDestructor();
 		return;
 	}
 
@@ -627,13 +627,13 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool ShouldRunExitCleanup()
 	{
-		return (Module1.dfc() && !Module1.bxm) || (Module1.dfd() && !Module1.bxp && Module1.__native_startup_state == __enative_startup_state.__uninitialized);
+		return (Module1.HasProcessInitialization() && !Module1.ProcessInitialized) || (Module1.HasNativeInitialization() && !Module1.NativeInitialized && Module1.__native_startup_state == __enative_startup_state.__uninitialized);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsLoaderActive()
 	{
-		return Module1.bxo;
+		return Module1.LoadSequenceRunning;
 	}
 
 	internal static void ResetExitHandlerEnabled()
@@ -680,7 +680,7 @@ internal partial class Module1
 	internal unsafe static void FailAppDomainInit(LanguageSupport* languageSupport)
 	{
 		Module1.SetGCHandleMessage((GCHandleSlot*)languageSupport, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-		Module1.dfg();
+		Module1.InitializeNativeAndProcess();
 		return;
 	}
 
@@ -704,15 +704,15 @@ internal partial class Module1
 	internal unsafe static int RunExitCallbackAndCleanup(void* cookie)
 	{
 		Module1._exit_callback();
-		Module1.bxm = false;
-		bool flag = Module1.bxt;
+		Module1.ProcessInitialized = false;
+		bool flag = Module1.StartedNativeSide;
 		if (flag)
 		{
 			Module1._cexit();
 			Module1.__native_startup_state = __enative_startup_state.__uninitialized;
-			Module1.bxt = false;
+			Module1.StartedNativeSide = false;
 		}
-		Module1.bxp = false;
+		Module1.NativeInitialized = false;
 		return 0;
 	}
 
@@ -724,12 +724,12 @@ internal partial class Module1
 		bool flag = Module1.ExitHandlerEnabled != 0 && Interlocked.Exchange(ref Module1.ExitHandlerInvoked, 1) == 0;
 		if (flag)
 		{
-			bool flag2 = Interlocked.Decrement(ref Module1.bxq) == 0;
+			bool flag2 = Interlocked.Decrement(ref Module1.UserCount) == 0;
 			Module1.RunAppExitCallback();
 			bool flag3 = flag2;
 			if (flag3)
 			{
-				Module1.dfx();
+				Module1.UninitializeInDefaultDomain();
 			}
 		}
 		return;
@@ -742,12 +742,12 @@ internal partial class Module1
 	{
 		try
 		{
-			bool flag = Interlocked.Decrement(ref Module1.bxq) == 0;
+			bool flag = Interlocked.Decrement(ref Module1.UserCount) == 0;
 			Module1.RunAppExitCallback();
 			bool flag2 = flag;
 			if (flag2)
 			{
-				Module1.dfx();
+				Module1.UninitializeInDefaultDomain();
 			}
 		}
 		catch (Exception nestedException)
@@ -791,10 +791,10 @@ internal partial class Module1
 			}
 			finally
 			{
-				Interlocked.Increment(ref Module1.bxq);
+				Interlocked.Increment(ref Module1.UserCount);
 				flag = true;
 			}
-			Module1.dfu(languageSupport);
+			Module1.RunLoadSequence(languageSupport);
 		}
 		catch (Exception innerException)
 		{
@@ -870,10 +870,10 @@ internal partial class Module1
 				Module1.LockitLock(lockKind);
 				locked = true;
 			}
-			while (Module1.byb != null)
+			while (Module1.FacetListHead != null)
 			{
-				std._Fac_node* node = Module1.byb;
-				Module1.byb = *(std._Fac_node**)Module1.byb;
+				std._Fac_node* node = Module1.FacetListHead;
+				Module1.FacetListHead = *(std._Fac_node**)Module1.FacetListHead;
 				Module1.DestroyFacetNode(node, 1u);
 			}
 		}
@@ -889,7 +889,7 @@ internal partial class Module1
 
 	internal unsafe static void* DestroyFacetNode(std._Fac_node* node, uint flags)
 	{
-		Module1.dgi(node);
+		Module1.FacetNodeDestructor(node);
 		if ((flags & 1u) != 0u)
 		{
 			Module1.delete((void*)node);
@@ -928,7 +928,7 @@ internal partial class Module1
 	internal unsafe static void SetManagedStateObject(object value)
 	{
 		Module1.ManagedStateHandle = null;
-		Module1.dgq(value);
+		Module1.AllocManagedStateHandle(value);
 	}
 
 	[DebuggerStepThrough]
@@ -936,7 +936,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool HasManagedState()
 	{
-		return Module1.dgr() != null;
+		return Module1.GetManagedState() != null;
 	}
 
 	[DebuggerStepThrough]
@@ -961,7 +961,7 @@ internal partial class Module1
 		bool flag = Module1.InitRefCount == 0;
 		if (flag)
 		{
-			Module1.dgs();
+			Module1.FreeManagedStateHandle();
 		}
 		return;
 	}
@@ -970,7 +970,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static void EnterStateLock()
 	{
-		Monitor.Enter(Module1.dgr());
+		Monitor.Enter(Module1.GetManagedState());
 		return;
 	}
 
@@ -978,7 +978,7 @@ internal partial class Module1
 	[SecurityCritical]
 	internal static void ExitStateLock()
 	{
-		Monitor.Exit(Module1.dgr());
+		Monitor.Exit(Module1.GetManagedState());
 		return;
 	}
 
@@ -1039,9 +1039,9 @@ internal partial class Module1
 		if (flag2)
 		{
 			IntPtr intPtr = Marshal.AllocHGlobal(256);
-			Module1.byd = (void**)Module1.EncodePointer(intPtr.ToPointer());
-			Module1.bye = Module1.byd;
-			Module1.byc = 32uL;
+			Module1.__onexitbegin_m = (void**)Module1.EncodePointer(intPtr.ToPointer());
+			Module1.__onexitend_m = Module1.__onexitbegin_m;
+			Module1.__exit_list_size_m = 32uL;
 			result = 1;
 		}
 		return result;

@@ -110,15 +110,15 @@ typedef struct FacetNode {
 	Facet *facet;
 } FacetNode;
 
-void dgn(Facet *facet)
+void LocaleFacetDestructor(Facet *facet)
 {
 	pool_free(facet);
 }
 
-void dgi(FacetNode *node)
+void FacetNodeDestructor(FacetNode *node)
 {
 	if (node->facet != NULL && --node->facet->references == 0)
-		dgn(node->facet);
+		LocaleFacetDestructor(node->facet);
 }
 
 static pthread_mutex_t locks[8];
@@ -306,7 +306,7 @@ void ReleaseBrepIDInterface(void)
 	current = NULL;
 }
 
-void cwr(void)
+void SubDNurbsInterfaceDestructor(void)
 {
 	ReleaseBrepIDInterface();
 }
