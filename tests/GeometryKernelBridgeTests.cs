@@ -124,7 +124,7 @@ public class GeometryKernelBridgeTests
 	public unsafe void ModuleLoadsOnceAndDomainUnloadRunsItsExitListOnce()
 	{
 		Assert.Equal(1, Module1.UserCount);
-		Assert.False(Module1.ShouldRunExitCleanup() || Module1.IsLoaderActive());
+		Assert.False(Module1.NeedsInitialization() || Module1.IsLoaderActive());
 		Assert.True(Module1.IsUnloadRegistered);
 		Assert.Equal(1, Module1.ExitHandlerEnabled);
 		Assert.True(Module1.TryEnterStateLock());

@@ -85,15 +85,15 @@ internal partial class Module1
 		try
 		{
 			Module1.StartupProgressState = Progress.State.Started;
-			if (Module1.ShouldRunExitCleanup())
+			if (Module1.NeedsInitialization())
 			{
 				Module1.AttachProgressState = Progress.State.Started;
-				Module1.FailAppDomainInit(languageSupport);
+				Module1.InitializeDefaultDomain(languageSupport);
 				Module1.AttachProgressState = Progress.State.Initialized;
 			}
 			Module1._initatexit_app_domain();
 			Module1.RegisterAtexitDestructors();
-			Module1.FailUnloadRegistration(languageSupport);
+			Module1.RegisterForUnloadEvents(languageSupport);
 			Module1.IsUnloadRegistered = true;
 			Module1.ExitHandlerEnabled = 1;
 			Module1.StartupProgressState = Progress.State.Initialized;

@@ -581,7 +581,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool IsRuntimeShuttingDown()
+	internal static bool IsSafeForManagedCode()
 	{
 		bool result;
 		bool flag = Module1.__native_dllmain_reason == uint.MaxValue || Module1.__native_vcclrit_reason != uint.MaxValue || (Module1.__native_dllmain_reason != 1u && Module1.__native_dllmain_reason != 0u);
@@ -625,7 +625,7 @@ internal partial class Module1
 
 	[SecuritySafeCritical]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool ShouldRunExitCleanup()
+	internal static bool NeedsInitialization()
 	{
 		return (Module1.HasProcessInitialization() && !Module1.ProcessInitialized) || (Module1.HasNativeInitialization() && !Module1.NativeInitialized && Module1.__native_startup_state == __enative_startup_state.__uninitialized);
 	}
@@ -677,7 +677,7 @@ internal partial class Module1
 	}
 
 	[SecurityCritical]
-	internal unsafe static void FailAppDomainInit(LanguageSupport* languageSupport)
+	internal unsafe static void InitializeDefaultDomain(LanguageSupport* languageSupport)
 	{
 		Module1.SetGCHandleMessage((GCHandleSlot*)languageSupport, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
 		Module1.InitializeNativeAndProcess();
@@ -686,7 +686,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal unsafe static void FailUnloadRegistration(LanguageSupport* languageSupport)
+	internal unsafe static void RegisterForUnloadEvents(LanguageSupport* languageSupport)
 	{
 		Module1.SetGCHandleMessage((GCHandleSlot*)languageSupport, "The C++ module failed to load during registration for the unload events.\n");
 		Module1.RegisterUnloadHandler(new EventHandler(Module1.OnDomainUnload));
@@ -738,7 +738,7 @@ internal partial class Module1
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal unsafe static void HandleUnloadFailure(LanguageSupport* languageSupport, Exception innerException)
+	internal unsafe static void Cleanup(LanguageSupport* languageSupport, Exception innerException)
 	{
 		try
 		{
@@ -801,7 +801,7 @@ internal partial class Module1
 			bool flag2 = flag;
 			if (flag2)
 			{
-				Module1.HandleUnloadFailure(languageSupport, innerException);
+				Module1.Cleanup(languageSupport, innerException);
 			}
 			Module1.ThrowModuleLoadFailureWithInner(Module1.GetGCHandleMessage((GCHandleSlot*)languageSupport), innerException);
 		}
@@ -810,7 +810,7 @@ internal partial class Module1
 			bool flag3 = flag;
 			if (flag3)
 			{
-				Module1.HandleUnloadFailure(languageSupport, (Exception)null);
+				Module1.Cleanup(languageSupport, null);
 			}
 			Module1.ThrowModuleLoadFailureWithInner(Module1.GetGCHandleMessage((GCHandleSlot*)languageSupport), (Exception)null);
 		}
