@@ -51,8 +51,8 @@ partial class l_CATAfrSearchDlg : IDisposable
 	{
 		if (_wpf != null)
 		{    
-			System.Windows.Documents.TableRow u_l1_l = new TableRow();
-			var cells = u_l1_l.Cells;
+			System.Windows.Documents.TableRow tableRow = new TableRow();
+			var cells = tableRow.Cells;
 			
 			if (LineData._icon.Length > 0)
 			{
@@ -131,14 +131,14 @@ partial class l_CATAfrSearchDlg : IDisposable
 			
 			if (rowCount == (rowCount / 2) * 2)
 			{
-				u_l1_l.Style = _LineStyle1;
+				tableRow.Style = _LineStyle1;
 			}
 			else
 			{
-				u_l1_l.Style = _LineStyle2;
+				tableRow.Style = _LineStyle2;
 			}
 			
-			tableRowGroup.Rows.Add(u_l1_l);
+			tableRowGroup.Rows.Add(tableRow);
 		}
 	}
 
